@@ -1,0 +1,16 @@
+using MySql.Data;
+using MySql.Data.MySqlClient;
+using Newtonsoft.Json;
+
+namespace AppNetwork
+{
+    /// <summary>
+    /// Plain data holder; Newtonsoft.Json uses these property names unchanged.
+    /// </summary>
+    public class Chapter
+    {
+        public int numchap { get; set; }
+        public string name { get; set; }
+        public string content { get; set; }
+    }
+}
