@@ -1,5 +1,3 @@
-using MySql.Data;
-using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 
 namespace AppNetwork

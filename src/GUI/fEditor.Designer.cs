@@ -79,7 +79,7 @@ namespace AppNetwork.GUI
             // 
             // menuStrip1
             // 
-            menuStrip1.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, menuToolStripMenuItem, menu2ToolStripMenuItem, btnSearch, menu3ToolStripMenuItem, menu4ToolStripMenuItem });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, menuToolStripMenuItem, menu2ToolStripMenuItem, menu3ToolStripMenuItem, menu4ToolStripMenuItem });
             menuStrip1.Location = new Point(0, 0);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Size = new Size(559, 24);
@@ -174,7 +174,7 @@ namespace AppNetwork.GUI
             // 
             // menu3ToolStripMenuItem
             // 
-            menu3ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { btnReplace, btnClearBackColor, btnOpenTextEditor, mnsPrevChapter, mnsNextChapter });
+            menu3ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { btnSearch, btnReplace, btnClearBackColor, btnOpenTextEditor, mnsPrevChapter, mnsNextChapter });
             menu3ToolStripMenuItem.Name = "menu3ToolStripMenuItem";
             menu3ToolStripMenuItem.Size = new Size(59, 20);
             menu3ToolStripMenuItem.Text = "Menu 3";

@@ -341,6 +341,8 @@ namespace AppNetwork.GUI
                             rtxbMain.Invoke(new Action(() =>
                             {
                                 rtxbMain.Rtf = content;
+                                // Mono raises no TextChanged when Rtf is set.
+                                rtxbMain_TextChanged(rtxbMain, EventArgs.Empty);
                                 rtxbMain.ReadOnly = false;
                                 rtxbMain.SelectionStart = select_start;
                                 // The background follows the configured theme every time the text
@@ -752,6 +754,7 @@ namespace AppNetwork.GUI
                                     // The baseline hash is set right after the content is loaded,
                                     // so the new chapter starts clean.
                                     _OLD_MD5 = _NEW_MD5 = ConfigSystem.MD5(rtxbMain.Text);
+                                    rtxbMain_TextChanged(rtxbMain, EventArgs.Empty);
                                     rtxbMain.ReadOnly = false;
                                     rtxbMain.SelectionStart = 0;
                                 }));
@@ -827,6 +830,7 @@ namespace AppNetwork.GUI
                                 rtxbMain.Invoke(new Action(() => {
                                     rtxbMain.Rtf = _content;
                                     _OLD_MD5 = _NEW_MD5 = ConfigSystem.MD5(rtxbMain.Text);
+                                    rtxbMain_TextChanged(rtxbMain, EventArgs.Empty);
                                     rtxbMain.ReadOnly = false;
                                     rtxbMain.SelectionStart = 0;
                                 }));
