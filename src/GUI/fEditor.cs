@@ -248,7 +248,7 @@ namespace AppNetwork.GUI
                         {"id", ConfigSystem.OPEN_CHAPTER_ID.ToString() }
                     };
                     var content = new FormUrlEncodedContent(values);
-                    var response = client.PostAsync(ConfigSystem._HOST + "post-update-chapter", content);
+                    var response = client.PostAsync(ConfigSystem._HOST + "post-update-chapter", content).Result;
                     rtxbMain.Invoke(new Action(() => {
                         // The hash baseline is reset to the current text, so later edits compare
                         // against what was just sent.
@@ -523,12 +523,13 @@ namespace AppNetwork.GUI
         {
             ConfigSystem.EDITOR_TOP = this.Top;
             ConfigSystem.EDITOR_LEFT = this.Left;
-            // The asterisk in the title marks unsaved text. The save starts on a background thread
-            // while the form closes.
+            // The asterisk in the title marks unsaved text. The save runs on a background thread,
+            // whose Invoke calls this thread answers until the asterisk is cleared or it fails.
             if (this.Text.Contains("*"))
             {
                 btnSaveContent.PerformClick();
                 timer1.Stop();
+                while (this.Text.Contains("*") && lbStatus.Text != "Status: error") Application.DoEvents();
             }
         }
 
