@@ -27,6 +27,7 @@ namespace AppNetwork.Tests
                 Assert.Contains("@Chương 16: Ten 16\ntext 16", text);
                 Assert.Contains("@Chương 17: Ten 17\ntext 17", text);
                 Assert.Equal(17, text.Split('@').Length - 1);
+                Until(() => File.Exists(explorer));
                 Assert.Contains("[Export] Story.txt", File.ReadAllText(explorer));
             }
         }
