@@ -643,13 +643,13 @@ namespace AppNetwork.GUI
             fAddChapter f = new fAddChapter();
             // The dialog is offered the chapter number one past the current one.
             f.NUMCHAP = NUMCHAP + 1;
+            // The current chapter is queued for saving before the dialog opens, while the text,
+            // NUMCHAP and OPEN_CHAPTER_ID are still its own.
+            btnSaveContent.PerformClick();
             f.ShowDialog();
             // A blank or whitespace name means the dialog was cancelled, and nothing changes.
             if (f.NAME.Trim().Length > 0)
             {
-                // The current chapter is queued for saving before NUMCHAP changes, but the save
-                // thread reads NUMCHAP later when writing the backup.
-                btnSaveContent.PerformClick();
                 this.NUMCHAP = f.NUMCHAP;
                 this.NAMECHAP = f.NAME.Trim();
                 rtxbMain.Clear();
@@ -787,6 +787,7 @@ namespace AppNetwork.GUI
                             _count_down = 3;
                             lbStatus.Text = "Status: loading error";
                         }));
+                        load_next_or_prev_chapter = false;
                     }
                 })
                 { IsBackground = true }.Start();
@@ -862,6 +863,7 @@ namespace AppNetwork.GUI
                             _count_down = 3;
                             lbStatus.Text = "Status: loading error";
                         }));
+                        load_next_or_prev_chapter = false;
                     }
                 })
                 { IsBackground = true }.Start();

@@ -35,6 +35,8 @@ namespace AppNetwork.GUI
                         {
                             JArray json = JArray.Parse(client.DownloadString(string.Format("{0}get-chapter-2&id={1}&numchap={2}",
                                 ConfigSystem._HOST, ConfigSystem.STORY_ID, num)));
+                            // A number with no chapter (a gap in the numbering) is passed over.
+                            if (json.Count == 0) continue;
                             JObject obj = (JObject)json[0];
                             var values = new Dictionary<string, string>
                             {

@@ -123,15 +123,24 @@ namespace AppNetwork.Tests
         }
 
         [Fact]
-        public void A_new_chapter_inside_the_story_moves_the_later_chapters_up_and_opens_in_the_editor()
+        public void A_new_chapter_inside_the_story_saves_the_text_left_moves_the_later_chapters_up_past_a_gap_and_opens_in_the_editor()
         {
-            using (var story = new Story("A|" + TEXT, "B|" + TEXT, "C|" + TEXT))
+            // Number 3 is free: the chapters are 1, 2 and 4.
+            using (var story = new Story("A|" + TEXT, "B|" + TEXT, "", "C|" + TEXT))
             {
+                string backup = Path.Combine(Application.StartupPath, "backup", "Story");
+                if (Directory.Exists(backup)) Directory.Delete(backup, true);
                 fEditor editor = OpenEditor(story, 1);
+                int left = ConfigSystem.OPEN_CHAPTER_ID;
+                Ui.Text(editor).AppendText(" typed");
                 OnDialog<fAddChapter>(d => { d.NUMCHAP = 2; Set(d, "txbName", "Moi"); d.AcceptButton.PerformClick(); });
                 Click(editor, "btnAddNew");
-                Assert.Equal(new[] { "A", "Moi", "B", "C" }, new[] { 1, 2, 3, 4 }.Select(n => (string)story.Chapter(n)["name"]));
-                Assert.Equal(4, ConfigSystem.STORY_CHAPTERS);
+                Until(() => Story.Get("get-chapter&id=" + left).Contains("typed"));
+                Assert.Contains("typed", File.ReadAllText(Path.Combine(backup, "Chapter 1.txt")));
+                Assert.False(File.Exists(Path.Combine(backup, "Chapter 2.txt")));
+                Assert.Equal(new[] { "A", "Moi", "B", "C" }, new[] { 1, 2, 3, 5 }.Select(n => (string)story.Chapter(n)["name"]));
+                Assert.Null(story.Chapter(4));
+                Assert.Equal(5, ConfigSystem.STORY_CHAPTERS);
                 Assert.Equal((int)story.Chapter(2)["id"], ConfigSystem.OPEN_CHAPTER_ID);
                 Assert.Equal("Chương 2: Moi", editor.Text);
                 Assert.Equal("", Ui.Text(editor).Text);

@@ -106,11 +106,19 @@ namespace AppNetwork.Tests
             using (var story = new Story("Mot|" + ONE, "Hai|" + TWO, @"Ba|{\rtf1\ansi six\par}"))
             {
                 fEditor editor = OpenEditor(story, 2);
+                // A load ends, done or failed, by clearing this flag.
+                Func<bool> loaded = () => !Field<bool>(editor, "load_next_or_prev_chapter");
                 Click(editor, "mnsNextChapter");
-                Until(() => Ui.Text(editor).Text.StartsWith("six"));
+                Until(loaded);
+                Assert.StartsWith("six", Ui.Text(editor).Text);
                 Assert.Equal("Chương 3: Ba", editor.Text);
                 Assert.Equal("Words: 1", Field<Label>(editor, "lbNeed").Text);
+                // Past the last chapter the load fails and the editor stays as it was.
+                Click(editor, "mnsNextChapter");
+                Until(loaded);
+                Assert.Equal("Status: loading error", Field<Label>(editor, "lbStatus").Text);
                 Ui.Text(editor).AppendText(" seven");
+                Assert.Equal("*Chương 3: Ba", editor.Text);
                 Click(editor, "mnsPrevChapter");
                 Until(() => editor.Text == "Chương 3: Ba" && Story.Get("get-chapter&id=" + ConfigSystem.OPEN_CHAPTER_ID).Contains("seven"));
                 Click(editor, "mnsPrevChapter");

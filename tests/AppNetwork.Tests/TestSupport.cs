@@ -19,8 +19,8 @@ using Xunit;
 namespace AppNetwork.Tests
 {
     /// <summary>
-    /// A story of chapters 1..n ("name|rtf") on the stand-in server, on a free loopback port,
-    /// with ConfigSystem pointed at it.
+    /// A story of chapters 1..n ("name|rtf"; "" leaves that number free) on the stand-in server,
+    /// on a free loopback port, with ConfigSystem pointed at it.
     /// </summary>
     public sealed class Story : IDisposable
     {
@@ -44,6 +44,7 @@ namespace AppNetwork.Tests
             ConfigSystem._THEME = false;
             for (int i = 0; i < chapters.Length; i++)
             {
+                if (chapters[i].Length == 0) continue;
                 string[] c = chapters[i].Split('|');
                 Post("post-insert-chapter-list", "name", c[0], "numchap", (i + 1).ToString(), "preview", "",
                     "content", c[1], "wordcount", "1", "story_id", ID.ToString(), "updated_at", ConfigSystem.Time());
