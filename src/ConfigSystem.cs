@@ -127,8 +127,9 @@ namespace AppNetwork
         {
             ConfigApp cf = new ConfigApp();
             XmlSerializer serializer = new XmlSerializer(typeof(ConfigApp));
-            StreamReader reader = new StreamReader(new FileStream("config.app", FileMode.Open));
-            cf = (ConfigApp)(serializer.Deserialize(reader));
+            // The file is closed even when it can't be read.
+            using (StreamReader reader = new StreamReader(new FileStream("config.app", FileMode.Open)))
+                cf = (ConfigApp)(serializer.Deserialize(reader));
 
             _HOST = cf.HOST;
             _USER = cf.USER;
@@ -146,10 +147,17 @@ namespace AppNetwork
             PADDING_BOTTOM = cf.PADDING_BOTTOM;
             PADDING_LEFT = cf.PADDING_LEFT;
             PADDING_RIGHT = cf.PADDING_RIGHT;
-
-            reader.Close();
         }
 
+
+        /// <summary>
+        /// The name with each character that a file name can't hold turned into '_', so
+        /// "Tập 1/2" gives "Tập 1_2".
+        /// </summary>
+        public static string FileName(string name)
+        {
+            return string.Join("_", name.Split(Path.GetInvalidFileNameChars()));
+        }
 
         public static string Time()
         {

@@ -42,7 +42,6 @@ namespace AppNetwork.GUI
                 {
                     try
                     {
-                        HttpClient httpClient = new HttpClient();
                         var values = new Dictionary<string, string>
                         {
                             { "name", txbName.Text.Trim() },
@@ -52,7 +51,10 @@ namespace AppNetwork.GUI
                             { "id", ConfigSystem.STORY_ID.ToString() }
                         };
                         var content = new FormUrlEncodedContent(values);
-                        httpClient.PostAsync($"{ConfigSystem._HOST}post-insert-chapter", content);
+                        // The insert is waited for, and a refused one throws before the count
+                        // changes.
+                        using (HttpClient httpClient = new HttpClient())
+                            httpClient.PostAsync($"{ConfigSystem._HOST}post-insert-chapter", content).Result.EnsureSuccessStatusCode();
                         // The count follows the entered number, so a jump from 10 to 15 leaves it
                         // at 15.
                         ConfigSystem.STORY_CHAPTERS = (int)numNumChap.Value;
@@ -60,6 +62,9 @@ namespace AppNetwork.GUI
                     catch (Exception ex)
                     {
                         ConfigSystem.WriteErrorLog(ex.Message);
+                        // No chapter was added: the dialog closes without OK.
+                        this.Close();
+                        return;
                     }
                 }
                 else
@@ -72,7 +77,6 @@ namespace AppNetwork.GUI
                         // ShowDialog blocks, so renumbering finishes before the insert request is
                         // sent.
                         f.ShowDialog();
-                        HttpClient httpClient = new HttpClient();
                         var values = new Dictionary<string, string>
                         {
                             { "name", txbName.Text.Trim() },
@@ -82,7 +86,8 @@ namespace AppNetwork.GUI
                             { "id", ConfigSystem.STORY_ID.ToString() }
                         };
                         var content = new FormUrlEncodedContent(values);
-                        httpClient.PostAsync($"{ConfigSystem._HOST}post-insert-chapter", content);
+                        using (HttpClient httpClient = new HttpClient())
+                            httpClient.PostAsync($"{ConfigSystem._HOST}post-insert-chapter", content).Result.EnsureSuccessStatusCode();
                         // The new chapter lands inside the existing range, so the count grows by
                         // one.
                         ConfigSystem.STORY_CHAPTERS++;
@@ -90,17 +95,21 @@ namespace AppNetwork.GUI
                     catch (Exception ex)
                     {
                         ConfigSystem.WriteErrorLog(ex.Message);
+                        // No chapter was added: the dialog closes without OK.
+                        this.Close();
+                        return;
                     }
                 }
                 try
                 {
-                    // Waits 1500 ms before asking for the new chapter's id, because neither insert
-                    // request above awaits a reply.
-                    Thread.Sleep(1500);
-                    // A non-numeric reply makes int.Parse throw; the error is logged and
-                    // OPEN_CHAPTER_ID keeps its old value.
+                    // The insert has been answered, so its id can be asked for now. A non-numeric
+                    // reply makes int.Parse throw; the error is logged, OPEN_CHAPTER_ID keeps its
+                    // old value and the dialog closes without OK.
                     using (WebClient wc2 = new WebClient())
                         ConfigSystem.OPEN_CHAPTER_ID = int.Parse(wc2.DownloadString($"{ConfigSystem._HOST}get-id-add-chapter&numchap={num}&story_id={ConfigSystem.STORY_ID}"));
+                    // OK tells the editor that the new chapter is on the server and OPEN_CHAPTER_ID
+                    // is its id.
+                    this.DialogResult = DialogResult.OK;
                 }
                 catch (Exception ex)
                 {

@@ -65,7 +65,6 @@ namespace AppNetwork.GUI
             // An empty or whitespace-only title does nothing and leaves the dialog open.
             if (this.txbName.Text.Trim().Length > 0)
             {
-                HttpClient httpClient = new HttpClient();
                 Dictionary<string, string> dictionary = new Dictionary<string, string>();
                 dictionary.Add("name", this.txbName.Text.Trim());
                 dictionary.Add("numchap", this.numNumChap.Value.ToString().Trim());
@@ -73,8 +72,17 @@ namespace AppNetwork.GUI
                 dictionary.Add("updated_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                 dictionary.Add("id", ConfigSystem.OPEN_CHAPTER_ID.ToString());
                 FormUrlEncodedContent content = new FormUrlEncodedContent(dictionary);
-                httpClient.PostAsync(ConfigSystem._HOST + "post-update-name-chapter", content);
-                base.Close();
+                try
+                {
+                    // The rename is waited for; a refused one leaves the dialog open.
+                    using (HttpClient httpClient = new HttpClient())
+                        httpClient.PostAsync(ConfigSystem._HOST + "post-update-name-chapter", content).Result.EnsureSuccessStatusCode();
+                    base.Close();
+                }
+                catch (Exception ex)
+                {
+                    ConfigSystem.WriteErrorLog(ex.Message);
+                }
             }
         }
 

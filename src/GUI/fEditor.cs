@@ -218,8 +218,8 @@ namespace AppNetwork.GUI
             }
             int textWidth = lbNeed.Text.Length;
             // Counts of four or more digits make "Words: " plus the number longer than 12
-            // characters, and then the label is widened to 90.
-            if (textWidth > 12) lbNeed.Width = 90; else lbWords.Width = 79;
+            // characters, and then the label is widened to 90; shorter counts set it back to 79.
+            if (textWidth > 12) lbNeed.Width = 90; else lbNeed.Width = 79;
         }
 
         private void btnSaveContent_Click(object sender, EventArgs e)
@@ -232,30 +232,41 @@ namespace AppNetwork.GUI
                     string _content = "";
                     string _preview = "";
                     string _wk = "";
+                    string _id = "";
+                    string _sent_md5 = "";
                     rtxbMain.Invoke(new Action(() => {
+                        // The chapter's id is read with its text, before the editor can move to
+                        // another chapter.
+                        _id = ConfigSystem.OPEN_CHAPTER_ID.ToString();
+                        _sent_md5 = ConfigSystem.MD5(rtxbMain.Text);
                         _content = rtxbMain.Rtf;
                         _preview = ConfigSystem.SaveContentP(rtxbMain.Text);
                         _wk = ConfigSystem.WordsCount(rtxbMain.Text).ToString();
                         SaveBackupFile(rtxbMain.Text);
                     }));
-                    HttpClient client = new HttpClient();
                     // The form fields are id, content as RTF, a plain-text preview, the word
                     // count, a local timestamp and the scroll position under the name "height".
                     var values = new Dictionary<string, string>
                     {
                         {"height", select_start.ToString()}, { "preview", _preview},
                         {"content", _content }, {"wordcount", _wk}, {"updated_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") },
-                        {"id", ConfigSystem.OPEN_CHAPTER_ID.ToString() }
+                        {"id", _id }
                     };
                     var content = new FormUrlEncodedContent(values);
-                    var response = client.PostAsync(ConfigSystem._HOST + "post-update-chapter", content).Result;
+                    // A refused save throws, and the text stays marked as unsaved.
+                    using (HttpClient client = new HttpClient())
+                        client.PostAsync(ConfigSystem._HOST + "post-update-chapter", content).Result.EnsureSuccessStatusCode();
                     rtxbMain.Invoke(new Action(() => {
-                        // The hash baseline is reset to the current text, so later edits compare
-                        // against what was just sent.
-                        _NEW_MD5 = _OLD_MD5 = ConfigSystem.MD5(rtxbMain.Text);
-                        this.Text = this.Text.Replace("*", string.Empty);
+                        // The hash baseline becomes the text that was sent, so edits typed while
+                        // it was sent stay marked and keep their autosave.
+                        _OLD_MD5 = _sent_md5;
+                        _NEW_MD5 = ConfigSystem.MD5(rtxbMain.Text);
+                        if (_NEW_MD5 == _OLD_MD5)
+                        {
+                            this.Text = this.Text.Replace("*", string.Empty);
+                            _time_save = -1;
+                        }
                     }));
-                    _time_save = -1;
                     lbStatus.Invoke(new Action(() =>
                     {
                         // The status is held for _count_up ticks before reverting to ready.
@@ -465,15 +476,14 @@ namespace AppNetwork.GUI
             f.ShowDialog();
             if (ConfigSystem.SEARCH.Length > 0)
             {
-                // All earlier highlights are cleared by painting every character with the dark
-                // background first.
+                // All earlier highlights are cleared by painting every character with the
+                // editor's background first.
                 rtxbMain.SelectAll();
-                rtxbMain.SelectionBackColor = Color.FromArgb(40, 47, 41);
+                rtxbMain.SelectionBackColor = rtxbMain.BackColor;
                 int start = 0;
-                // Matching stops at the last occurrence. Because the loop only runs while start is
-                // below that index, text with a single match at index 0 gets no highlight.
+                // Matching stops at the last occurrence, which is highlighted too.
                 int end = rtxbMain.Text.LastIndexOf(ConfigSystem.SEARCH);
-                 while (start < end)
+                 while (start <= end)
                  {
                      // Find selects the next case-sensitive match, and the colour is applied to
                      // that selection.
@@ -490,7 +500,7 @@ namespace AppNetwork.GUI
         private void btnClearBackColor_Click(object sender, EventArgs e)
         {
             rtxbMain.SelectAll();
-            rtxbMain.SelectionBackColor = Color.FromArgb(40, 47, 41);
+            rtxbMain.SelectionBackColor = rtxbMain.BackColor;
         }
 
         private void btnReplace_Click(object sender, EventArgs e)
@@ -553,7 +563,7 @@ namespace AppNetwork.GUI
             string folder_backup = ConfigSystem.STARTUP_PATH + "backup";
             if (!Directory.Exists(folder_backup)) Directory.CreateDirectory(folder_backup);
 
-            string folder_backup_story = folder_backup + "\\" + ConfigSystem.STORY_NAME;
+            string folder_backup_story = folder_backup + "\\" + ConfigSystem.FileName(ConfigSystem.STORY_NAME);
             if (!Directory.Exists(folder_backup_story)) Directory.CreateDirectory(folder_backup_story);
 
             string _extentions = ".txt";
@@ -588,7 +598,7 @@ namespace AppNetwork.GUI
         private void btnOpenBackupFolder_Click(object sender, EventArgs e)
         {
             Process.Start("explorer.exe",
-                Application.StartupPath + "\\backup\\" + ConfigSystem.STORY_NAME);
+                Application.StartupPath + "\\backup\\" + ConfigSystem.FileName(ConfigSystem.STORY_NAME));
         }
 
         private void btnTextLeft_Click(object sender, EventArgs e)
@@ -647,8 +657,9 @@ namespace AppNetwork.GUI
             // NUMCHAP and OPEN_CHAPTER_ID are still its own.
             btnSaveContent.PerformClick();
             f.ShowDialog();
-            // A blank or whitespace name means the dialog was cancelled, and nothing changes.
-            if (f.NAME.Trim().Length > 0)
+            // Only OK means the new chapter is on the server and OPEN_CHAPTER_ID is its id. A
+            // cancelled or failed dialog changes nothing.
+            if (f.DialogResult == DialogResult.OK && f.NAME.Trim().Length > 0)
             {
                 this.NUMCHAP = f.NUMCHAP;
                 this.NAMECHAP = f.NAME.Trim();
@@ -803,9 +814,8 @@ namespace AppNetwork.GUI
             else
             {
                 load_next_or_prev_chapter = true;
-                // A number above STORY_CHAPTERS is never asked for more than one past it. From
-                // STORY_CHAPTERS the request can still go one higher.
-                int _next_chap = NUMCHAP <= ConfigSystem.STORY_CHAPTERS ? NUMCHAP + 1 : NUMCHAP;
+                // The last chapter has no next chapter, so the request asks for it again.
+                int _next_chap = NUMCHAP < ConfigSystem.STORY_CHAPTERS ? NUMCHAP + 1 : NUMCHAP;
 
                 new Thread(() =>
                 {

@@ -89,19 +89,23 @@ namespace AppNetwork.GUI
                                 string tt = "@Chương " + Chuong["numchap"] + ": " + Chuong["name"] + "\n";
                                 try
                                 {
-                                    RichTextBox rs = new RichTextBox();
-                                    // Chapter content is stored as RTF. Setting Rtf throws on text
-                                    // that is not RTF, and the catch then takes the raw string as
-                                    // plain text instead.
-                                    rs.Rtf = Chuong["content"].ToString();
-                                    string noidung = rs.Text;
-                                    result += tt + noidung;
+                                    using (RichTextBox rs = new RichTextBox())
+                                    {
+                                        // Chapter content is stored as RTF. Setting Rtf throws on
+                                        // text that is not RTF, and the catch then takes the raw
+                                        // string as plain text instead.
+                                        rs.Rtf = Chuong["content"].ToString();
+                                        string noidung = rs.Text;
+                                        result += tt + noidung;
+                                    }
                                 }
                                 catch {
-                                    RichTextBox rs = new RichTextBox();
-                                    rs.Text = Chuong["content"].ToString();
-                                    string noidung = rs.Text;
-                                    result += tt + noidung;
+                                    using (RichTextBox rs = new RichTextBox())
+                                    {
+                                        rs.Text = Chuong["content"].ToString();
+                                        string noidung = rs.Text;
+                                        result += tt + noidung;
+                                    }
                                 }
 
                                 processDownload.Invoke(new Action(() =>
@@ -131,10 +135,11 @@ namespace AppNetwork.GUI
                         if (!Directory.Exists(ConfigSystem.STARTUP_PATH + "download"))
                             Directory.CreateDirectory(ConfigSystem.STARTUP_PATH + "download");
                         // The whole text is collected in memory and written once, after every page
-                        // has downloaded. A failure partway through writes no file and shows the
-                        // exception instead.
-                        File.WriteAllText(Application.StartupPath + @"\download\[Export] " + ConfigSystem.DOWNLOAD_STORY_NAME + ".txt", result);
-                        Process.Start("explorer.exe", "/select, " + Application.StartupPath + @"\download\[Export] " + ConfigSystem.DOWNLOAD_STORY_NAME + ".txt");
+                        // has downloaded, under the story's name with the characters a file name
+                        // can't hold turned into '_'. A failure partway through writes no file and
+                        // shows the exception instead.
+                        File.WriteAllText(Application.StartupPath + @"\download\[Export] " + ConfigSystem.FileName(ConfigSystem.DOWNLOAD_STORY_NAME) + ".txt", result);
+                        Process.Start("explorer.exe", "/select, " + Application.StartupPath + @"\download\[Export] " + ConfigSystem.FileName(ConfigSystem.DOWNLOAD_STORY_NAME) + ".txt");
 
                         // Close has to run on the UI thread, so it goes through Invoke from this
                         // background thread.

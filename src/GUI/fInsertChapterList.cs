@@ -57,12 +57,12 @@ namespace AppNetwork.GUI
             // Chapters are split on '@', so an '@' inside chapter text also starts a new chapter.
             // Blank pieces, such as the one before the first '@', are dropped.
             string[] splitText = data_text.Split('@');
+            // A file opened again replaces the chapters of the one before.
+            listChapters.Clear();
             foreach (string item in splitText)
             {
                 if (item.Trim() != "")
                 {
-                    // listChapters is never cleared, so opening a second file appends its chapters
-                    // to those from the first one.
                     listChapters.Add(item);
                 }
             }
@@ -78,11 +78,12 @@ namespace AppNetwork.GUI
                     Thread.Sleep(20);
                 }
                 // After the counter animation ends, the Start button is enabled and clicked
-                // automatically, so the upload begins without any user action.
+                // automatically, so the upload begins without any user action. When a second
+                // file was opened during the count, the run it started is not stopped again.
                 btnExcute.Invoke(new Action(() =>
                 {
                     btnExcute.Enabled = true;
-                    btnExcute.PerformClick();
+                    if (!_check_start) btnExcute.PerformClick();
                 }));
             })
             { IsBackground = true };
@@ -203,7 +204,6 @@ namespace AppNetwork.GUI
                                         {
                                             lbStatus.Text = "Đang thêm chương...";
                                         }));
-                                        HttpClient httpClient = new HttpClient();
                                         var pairs = new Dictionary<string, string>
                                         {
                                             { "name", tenchuong2 }, { "numchap", tt },
@@ -212,10 +212,10 @@ namespace AppNetwork.GUI
                                             { "story_id", ConfigSystem.STORY_ID.ToString() }, { "updated_at", ConfigSystem.Time() },
                                         };
                                         var content_h = new FormUrlEncodedContent(pairs);
-                                        // PostAsync is not awaited, so this loop does not wait for
-                                        // the server's reply. Errors from the request never reach
-                                        // the catch below.
-                                        var pre = httpClient.PostAsync(ConfigSystem._HOST + "post-insert-chapter-list", content_h);
+                                        // The reply is waited for; a refused chapter throws into the
+                                        // catch below and is not counted as processed.
+                                        using (HttpClient httpClient = new HttpClient())
+                                            httpClient.PostAsync(ConfigSystem._HOST + "post-insert-chapter-list", content_h).Result.EnsureSuccessStatusCode();
                                         Thread.Sleep(100);
                                     }
                                     else
@@ -224,7 +224,6 @@ namespace AppNetwork.GUI
                                         {
                                             lbStatus.Text = "Đang cập nhật chương...";
                                         }));
-                                        HttpClient httpClient = new HttpClient();
                                         var pairs = new Dictionary<string, string>
                                         {
                                             { "name", tenchuong2 },
@@ -233,8 +232,10 @@ namespace AppNetwork.GUI
                                             { "updated_at", ConfigSystem.Time() }, { "id", check_query.ToString() }
                                         };
                                         var content_h = new FormUrlEncodedContent(pairs);
-                                        var pre = httpClient.PostAsync(ConfigSystem._HOST + "post-update-full-chapter", content_h);
+                                        using (HttpClient httpClient = new HttpClient())
+                                            httpClient.PostAsync(ConfigSystem._HOST + "post-update-full-chapter", content_h).Result.EnsureSuccessStatusCode();
                                     }
+                                    rbt.Dispose();
                                 }
                                 lbProcess.Invoke(new Action(() =>
                                 {
@@ -273,14 +274,14 @@ namespace AppNetwork.GUI
                 // form closes.
                 try
                 {
-                    HttpClient httpClient = new HttpClient();
                     var pairs = new Dictionary<string, string>
                     {
                         { "story_id", ConfigSystem.STORY_ID.ToString() },
                         { "update_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") },
                     };
                     var content_h = new FormUrlEncodedContent(pairs);
-                    var pre = httpClient.PostAsync(ConfigSystem._HOST + "post-update-wk", content_h);
+                    using (HttpClient httpClient = new HttpClient())
+                        httpClient.PostAsync(ConfigSystem._HOST + "post-update-wk", content_h).Result.EnsureSuccessStatusCode();
                 }
                 catch (Exception ex)
                 {

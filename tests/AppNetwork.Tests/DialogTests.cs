@@ -1,5 +1,6 @@
 using AppNetwork.GUI;
 using AppNetwork.Modules;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.IO;
@@ -86,18 +87,21 @@ namespace AppNetwork.Tests
                 Assert.Contains("<THEME>true</THEME>", config);
                 Assert.Contains("<PADDING_LEFT>20</PADDING_LEFT>", config);
                 Assert.Contains("<OPACIRY>0.8</OPACIRY>", config);
+                // Clearing highlights paints the light theme's background, not the dark one.
+                Click(editor, "btnClearBackColor");
+                Assert.Equal(Color.FromArgb(253, 253, 253).ToArgb(), Ui.Text(editor).SelectionBackColor.ToArgb());
                 editor.Dispose();
             }
         }
 
         [Fact]
-        public void Rename_posts_name_and_number_F1_toggles_the_check_and_an_empty_name_keeps_the_dialog()
+        public void Rename_posts_name_and_number_F1_toggles_the_check_and_an_empty_name_or_a_refused_rename_keeps_the_dialog()
         {
             using (var story = new Story("Mot|" + TEXT))
             {
                 fEditor editor = OpenEditor(story, 1);
                 string checkedName = null, uncheckedName = null;
-                bool openAfterEmpty = false;
+                bool openAfterEmpty = false, openAfterRefused = false;
                 OnDialog<fEditNameChapter>(d =>
                 {
                     Field<ToolStripMenuItem>(d, "btnAddCheck").PerformClick();
@@ -107,6 +111,12 @@ namespace AppNetwork.Tests
                     d._NAME = " ";
                     d.AcceptButton.PerformClick();
                     openAfterEmpty = d.Visible;
+                    int id = ConfigSystem.OPEN_CHAPTER_ID;
+                    ConfigSystem.OPEN_CHAPTER_ID = 999;
+                    d._NAME = "Sai";
+                    d.AcceptButton.PerformClick();
+                    openAfterRefused = d.Visible;
+                    ConfigSystem.OPEN_CHAPTER_ID = id;
                     d._NAME = "Moi ten";
                     d._NUMCHAP = 5;
                     d.AcceptButton.PerformClick();
@@ -115,6 +125,7 @@ namespace AppNetwork.Tests
                 Assert.Equal("Mot ✓", checkedName);
                 Assert.Equal("Mot", uncheckedName);
                 Assert.True(openAfterEmpty);
+                Assert.True(openAfterRefused);
                 Assert.Equal("Chương 5: Moi ten", editor.Text);
                 Until(() => story.Chapter(5) != null);
                 Assert.Equal("Moi ten", (string)story.Chapter(5)["name"]);
@@ -149,19 +160,25 @@ namespace AppNetwork.Tests
         }
 
         [Fact]
-        public void A_new_chapter_past_the_end_is_appended_and_an_empty_name_does_nothing()
+        public void A_new_chapter_past_the_end_is_appended_and_an_empty_name_or_a_closed_dialog_does_nothing()
         {
             using (var story = new Story("A|" + TEXT, "B|" + TEXT))
             {
                 fEditor editor = OpenEditor(story, 2);
+                int id = ConfigSystem.OPEN_CHAPTER_ID;
                 bool openAfterEmpty = false;
-                OnDialog<fAddChapter>(d => { Set(d, "txbName", " "); d.AcceptButton.PerformClick(); openAfterEmpty = d.Visible; d.Close(); });
+                OnDialog<fAddChapter>(d => { Set(d, "txbName", " "); d.AcceptButton.PerformClick(); openAfterEmpty = d.Visible; Set(d, "txbName", "C"); d.Close(); });
                 Click(editor, "btnAddNew");
                 Assert.True(openAfterEmpty);
                 Assert.Equal("Chương 2: B", editor.Text);
+                Assert.StartsWith("one two", Ui.Text(editor).Text);
+                Assert.Equal(id, ConfigSystem.OPEN_CHAPTER_ID);
                 Assert.Null(story.Chapter(3));
-                OnDialog<fAddChapter>(d => { Set(d, "txbName", "C"); d.AcceptButton.PerformClick(); });
+                // The dialog waits for the insert's answer, not for a fixed time.
+                long ms = 0;
+                OnDialog<fAddChapter>(d => { Set(d, "txbName", "C"); var watch = Stopwatch.StartNew(); d.AcceptButton.PerformClick(); ms = watch.ElapsedMilliseconds; });
                 Click(editor, "btnAddNew");
+                Assert.InRange(ms, 0, 1499);
                 Assert.Equal("C", (string)story.Chapter(3)["name"]);
                 Assert.Equal("B", (string)story.Chapter(2)["name"]);
                 Assert.Equal(3, ConfigSystem.STORY_CHAPTERS);

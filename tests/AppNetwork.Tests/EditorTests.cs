@@ -79,6 +79,12 @@ namespace AppNetwork.Tests
                 Click(editor, "btnSaveContent");
                 Until(() => File.Exists(Path.Combine(folder, "Chapter 1 (1).txt")));
                 Assert.Contains("four", File.ReadAllText(Path.Combine(folder, "Chapter 1.txt")));
+                // A save the server refuses (it holds no chapter 999) leaves the text marked.
+                ConfigSystem.OPEN_CHAPTER_ID = 999;
+                Ui.Text(editor).AppendText(" five");
+                Click(editor, "btnSaveContent");
+                Until(() => Field<Label>(editor, "lbStatus").Text == "Status: error");
+                Assert.Equal("*Chương 1: Mot", editor.Text);
                 editor.Dispose();
             }
         }
@@ -103,27 +109,34 @@ namespace AppNetwork.Tests
         [Fact]
         public void Next_and_previous_load_the_neighbour_chapter_but_unsaved_text_is_saved_first()
         {
-            using (var story = new Story("Mot|" + ONE, "Hai|" + TWO, @"Ba|{\rtf1\ansi six\par}"))
+            // Number 2 is free: the chapters are 1, 3 and 4.
+            using (var story = new Story("Mot|" + ONE, "", @"Ba|{\rtf1\ansi six\par}", "Bon|" + TWO))
             {
-                fEditor editor = OpenEditor(story, 2);
+                fEditor editor = OpenEditor(story, 3);
                 // A load ends, done or failed, by clearing this flag.
                 Func<bool> loaded = () => !Field<bool>(editor, "load_next_or_prev_chapter");
                 Click(editor, "mnsNextChapter");
                 Until(loaded);
+                Assert.StartsWith("four five", Ui.Text(editor).Text);
+                Assert.Equal("Chương 4: Bon", editor.Text);
+                // The last chapter has no next one, so it is loaded again.
+                Click(editor, "mnsNextChapter");
+                Until(loaded);
+                Assert.Equal("Status: ready", Field<Label>(editor, "lbStatus").Text);
+                Assert.Equal("Chương 4: Bon", editor.Text);
+                Click(editor, "mnsPrevChapter");
+                Until(loaded);
                 Assert.StartsWith("six", Ui.Text(editor).Text);
                 Assert.Equal("Chương 3: Ba", editor.Text);
                 Assert.Equal("Words: 1", Field<Label>(editor, "lbNeed").Text);
-                // Past the last chapter the load fails and the editor stays as it was.
-                Click(editor, "mnsNextChapter");
+                // A free number fails to load, and the editor stays as it was.
+                Click(editor, "mnsPrevChapter");
                 Until(loaded);
                 Assert.Equal("Status: loading error", Field<Label>(editor, "lbStatus").Text);
                 Ui.Text(editor).AppendText(" seven");
                 Assert.Equal("*Chương 3: Ba", editor.Text);
                 Click(editor, "mnsPrevChapter");
                 Until(() => editor.Text == "Chương 3: Ba" && Story.Get("get-chapter&id=" + ConfigSystem.OPEN_CHAPTER_ID).Contains("seven"));
-                Click(editor, "mnsPrevChapter");
-                Until(() => Ui.Text(editor).Text.StartsWith("four five"));
-                Assert.Equal("Chương 2: Hai", editor.Text);
                 editor.Dispose();
             }
         }

@@ -29,13 +29,22 @@ namespace AppNetwork.Tests
                 Assert.Equal(17, text.Split('@').Length - 1);
                 Until(() => File.Exists(explorer));
                 Assert.Contains("[Export] Story.txt", File.ReadAllText(explorer));
+                // A character a file name can't hold becomes '_'.
+                ConfigSystem.DOWNLOAD_STORY_NAME = "Tập 1/2";
+                file = Path.Combine(Application.StartupPath, "download", "[Export] Tập 1_2.txt");
+                File.Delete(file);
+                new fExportData().Show();
+                Until(() => File.Exists(file), 20000);
             }
         }
 
-        static fInsertChapterList Import(string data)
+        static fInsertChapterList Import(string data, fInsertChapterList f = null)
         {
-            var f = new fInsertChapterList { NAMESTORY = "Story" };
-            f.Show();
+            if (f == null)
+            {
+                f = new fInsertChapterList { NAMESTORY = "Story" };
+                f.Show();
+            }
             typeof(fInsertChapterList).GetField("data_text", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, data);
             // What btnOpenFile does once the file is read.
             typeof(fInsertChapterList).GetMethod("TachChuong", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
@@ -60,7 +69,7 @@ namespace AppNetwork.Tests
         }
 
         [Fact]
-        public void Stop_halts_the_import_after_the_chapter_being_sent()
+        public void Stop_halts_the_import_after_the_chapter_being_sent_and_a_second_file_replaces_the_first()
         {
             using (var story = new Story())
             {
@@ -70,6 +79,14 @@ namespace AppNetwork.Tests
                 Until(() => f.IsDisposed);
                 Assert.Null(story.Chapter(2));
                 Assert.Null(story.Chapter(3));
+            }
+            using (var story = new Story())
+            {
+                // The second file is opened before the first one's count ends.
+                fInsertChapterList f = Import("@Chương 4: Bon\nfour\n", Import("@Chương 1: Mot\none\n"));
+                Until(() => f.IsDisposed, 20000);
+                Assert.Null(story.Chapter(1));
+                Assert.Equal("Bon", (string)story.Chapter(4)["name"]);
             }
         }
     }
