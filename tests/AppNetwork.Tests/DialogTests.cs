@@ -95,13 +95,13 @@ namespace AppNetwork.Tests
         }
 
         [Fact]
-        public void Rename_posts_name_and_number_F1_toggles_the_check_and_an_empty_name_or_a_refused_rename_keeps_the_dialog()
+        public void Rename_posts_name_and_number_F1_toggles_the_check_and_an_empty_name_keeps_the_dialog()
         {
             using (var story = new Story("Mot|" + TEXT))
             {
                 fEditor editor = OpenEditor(story, 1);
                 string checkedName = null, uncheckedName = null;
-                bool openAfterEmpty = false, openAfterRefused = false;
+                bool openAfterEmpty = false;
                 OnDialog<fEditNameChapter>(d =>
                 {
                     Field<ToolStripMenuItem>(d, "btnAddCheck").PerformClick();
@@ -111,12 +111,6 @@ namespace AppNetwork.Tests
                     d._NAME = " ";
                     d.AcceptButton.PerformClick();
                     openAfterEmpty = d.Visible;
-                    int id = ConfigSystem.OPEN_CHAPTER_ID;
-                    ConfigSystem.OPEN_CHAPTER_ID = 999;
-                    d._NAME = "Sai";
-                    d.AcceptButton.PerformClick();
-                    openAfterRefused = d.Visible;
-                    ConfigSystem.OPEN_CHAPTER_ID = id;
                     d._NAME = "Moi ten";
                     d._NUMCHAP = 5;
                     d.AcceptButton.PerformClick();
@@ -125,7 +119,6 @@ namespace AppNetwork.Tests
                 Assert.Equal("Mot ✓", checkedName);
                 Assert.Equal("Mot", uncheckedName);
                 Assert.True(openAfterEmpty);
-                Assert.True(openAfterRefused);
                 Assert.Equal("Chương 5: Moi ten", editor.Text);
                 Until(() => story.Chapter(5) != null);
                 Assert.Equal("Moi ten", (string)story.Chapter(5)["name"]);

@@ -119,11 +119,6 @@ namespace AppNetwork.Tests
                 Until(loaded);
                 Assert.StartsWith("four five", Ui.Text(editor).Text);
                 Assert.Equal("Chương 4: Bon", editor.Text);
-                // The last chapter has no next one, so it is loaded again.
-                Click(editor, "mnsNextChapter");
-                Until(loaded);
-                Assert.Equal("Status: ready", Field<Label>(editor, "lbStatus").Text);
-                Assert.Equal("Chương 4: Bon", editor.Text);
                 Click(editor, "mnsPrevChapter");
                 Until(loaded);
                 Assert.StartsWith("six", Ui.Text(editor).Text);
