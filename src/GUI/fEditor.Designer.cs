@@ -580,7 +580,7 @@ namespace AppNetwork.GUI
             // 
             // btnnSave
             // 
-            btnnSave.BackgroundImage = Properties.Resources.savae_25px;
+            btnnSave.BackgroundImage = Properties.Resources.save_25px;
             btnnSave.BackgroundImageLayout = ImageLayout.Stretch;
             btnnSave.Cursor = Cursors.Hand;
             btnnSave.Dock = DockStyle.Left;
@@ -597,7 +597,7 @@ namespace AppNetwork.GUI
             // 
             // btnnRename
             // 
-            btnnRename.BackgroundImage = Properties.Resources.renhjjjjjjjjjame_25px;
+            btnnRename.BackgroundImage = Properties.Resources.rename_25px;
             btnnRename.Cursor = Cursors.Hand;
             btnnRename.Dock = DockStyle.Left;
             btnnRename.FlatAppearance.BorderSize = 0;
@@ -613,7 +613,7 @@ namespace AppNetwork.GUI
             // 
             // btnnNewChapter
             // 
-            btnnNewChapter.BackgroundImage = Properties.Resources.plus_mgath_25px;
+            btnnNewChapter.BackgroundImage = Properties.Resources.plus_math_25px;
             btnnNewChapter.BackgroundImageLayout = ImageLayout.Stretch;
             btnnNewChapter.Cursor = Cursors.Hand;
             btnnNewChapter.Dock = DockStyle.Left;

@@ -170,9 +170,9 @@ namespace AppNetwork.Properties {
         /// <summary>
         ///   Tra cứu một tài nguyên System.Drawing.Bitmap được bản địa hóa tương ứng.
         /// </summary>
-        internal static System.Drawing.Bitmap plus_mgath_25px {
+        internal static System.Drawing.Bitmap plus_math_25px {
             get {
-                object obj = ResourceManager.GetObject("plus_mgath_25px", resourceCulture);
+                object obj = ResourceManager.GetObject("plus_math_25px", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -190,9 +190,9 @@ namespace AppNetwork.Properties {
         /// <summary>
         ///   Tra cứu một tài nguyên System.Drawing.Bitmap được bản địa hóa tương ứng.
         /// </summary>
-        internal static System.Drawing.Bitmap renhjjjjjjjjjame_25px {
+        internal static System.Drawing.Bitmap rename_25px {
             get {
-                object obj = ResourceManager.GetObject("renhjjjjjjjjjame_25px", resourceCulture);
+                object obj = ResourceManager.GetObject("rename_25px", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
@@ -230,9 +230,9 @@ namespace AppNetwork.Properties {
         /// <summary>
         ///   Tra cứu một tài nguyên System.Drawing.Bitmap được bản địa hóa tương ứng.
         /// </summary>
-        internal static System.Drawing.Bitmap savae_25px {
+        internal static System.Drawing.Bitmap save_25px {
             get {
-                object obj = ResourceManager.GetObject("savae_25px", resourceCulture);
+                object obj = ResourceManager.GetObject("save_25px", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
