@@ -13,7 +13,7 @@ namespace AppNetwork.GUI
 
         private NumericUpDown numNumChap;
 
-        private Button btnAddChapter;
+        private Button btnSave;
 
         private MenuStrip menuStrip1;
 
@@ -60,7 +60,7 @@ namespace AppNetwork.GUI
             }
         }
 
-        private void btnAddChapter_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             // An empty or whitespace-only title does nothing and leaves the dialog open.
             if (this.txbName.Text.Trim().Length > 0)
@@ -120,7 +120,7 @@ namespace AppNetwork.GUI
         {
             this.txbName = new TextBox();
             this.numNumChap = new NumericUpDown();
-            this.btnAddChapter = new Button();
+            this.btnSave = new Button();
             this.menuStrip1 = new MenuStrip();
             this.menu1ToolStripMenuItem = new ToolStripMenuItem();
             this.btnAddCheck = new ToolStripMenuItem();
@@ -145,14 +145,14 @@ namespace AppNetwork.GUI
             this.numNumChap.Size = new Size(224, 26);
             this.numNumChap.TabIndex = 4;
 
-            this.btnAddChapter.Location = new Point(88, 173);
-            this.btnAddChapter.Name = "btnAddChapter";
-            this.btnAddChapter.Size = new Size(65, 18);
-            this.btnAddChapter.TabIndex = 3;
-            this.btnAddChapter.TabStop = false;
-            this.btnAddChapter.Text = "button1";
-            this.btnAddChapter.UseVisualStyleBackColor = true;
-            this.btnAddChapter.Click += new EventHandler(this.btnAddChapter_Click);
+            this.btnSave.Location = new Point(88, 173);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(65, 18);
+            this.btnSave.TabIndex = 3;
+            this.btnSave.TabStop = false;
+            this.btnSave.Text = "button1";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.menuStrip1.Items.AddRange(new ToolStripItem[]
             {
                 this.menu1ToolStripMenuItem
@@ -176,13 +176,13 @@ namespace AppNetwork.GUI
             this.btnAddCheck.Text = "Add check";
             this.btnAddCheck.Click += new EventHandler(this.btnAddCheck_Click);
             
-            this.AcceptButton = this.btnAddChapter;
+            this.AcceptButton = this.btnSave;
             this.AutoScaleDimensions = new SizeF(9f, 19f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(248, 83);
             this.Controls.Add(this.txbName);
             this.Controls.Add(this.numNumChap);
-            this.Controls.Add(this.btnAddChapter);
+            this.Controls.Add(this.btnSave);
             this.Controls.Add(this.menuStrip1);
             this.Font = new Font("Times New Roman", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;

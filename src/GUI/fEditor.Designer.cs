@@ -48,16 +48,16 @@ namespace AppNetwork.GUI
             panel1 = new Panel();
             lbSelect = new Label();
             lbStatus = new Label();
-            lbNeed = new Label();
             lbWords = new Label();
+            lbNeed = new Label();
             timer1 = new System.Windows.Forms.Timer(components);
             panel2 = new Panel();
             numFontSize = new NumericUpDown();
             cmbFonts = new ComboBox();
-            button2 = new Button();
-            button1 = new Button();
+            btnnPrevChapter = new Button();
+            btnnNextChapter = new Button();
             btnPickColor = new Button();
-            btnnGold = new Button();
+            btnnColorDialog = new Button();
             btnnTimeSave = new Button();
             btnnCopy = new Button();
             btnnReplace = new Button();
@@ -279,8 +279,8 @@ namespace AppNetwork.GUI
             panel1.BackColor = Color.FromArgb(22, 21, 33);
             panel1.Controls.Add(lbSelect);
             panel1.Controls.Add(lbStatus);
-            panel1.Controls.Add(lbNeed);
             panel1.Controls.Add(lbWords);
+            panel1.Controls.Add(lbNeed);
             panel1.Dock = DockStyle.Bottom;
             panel1.Location = new Point(0, 561);
             panel1.Name = "panel1";
@@ -311,29 +311,29 @@ namespace AppNetwork.GUI
             lbStatus.Text = "Status: loading content";
             lbStatus.TextAlign = ContentAlignment.MiddleRight;
             // 
-            // lbNeed
-            // 
-            lbNeed.Dock = DockStyle.Left;
-            lbNeed.Font = new Font("Times New Roman", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            lbNeed.ForeColor = Color.DarkGray;
-            lbNeed.Location = new Point(70, 0);
-            lbNeed.Name = "lbNeed";
-            lbNeed.Size = new Size(79, 25);
-            lbNeed.TabIndex = 1;
-            lbNeed.Text = "Need: 0";
-            lbNeed.TextAlign = ContentAlignment.MiddleLeft;
-            // 
             // lbWords
             // 
             lbWords.Dock = DockStyle.Left;
             lbWords.Font = new Font("Times New Roman", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             lbWords.ForeColor = Color.DarkGray;
-            lbWords.Location = new Point(0, 0);
+            lbWords.Location = new Point(70, 0);
             lbWords.Name = "lbWords";
-            lbWords.Size = new Size(70, 25);
-            lbWords.TabIndex = 0;
-            lbWords.Text = "Words: 0";
+            lbWords.Size = new Size(79, 25);
+            lbWords.TabIndex = 1;
+            lbWords.Text = "Need: 0";
             lbWords.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // lbNeed
+            // 
+            lbNeed.Dock = DockStyle.Left;
+            lbNeed.Font = new Font("Times New Roman", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            lbNeed.ForeColor = Color.DarkGray;
+            lbNeed.Location = new Point(0, 0);
+            lbNeed.Name = "lbNeed";
+            lbNeed.Size = new Size(70, 25);
+            lbNeed.TabIndex = 0;
+            lbNeed.Text = "Words: 0";
+            lbNeed.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // timer1
             // 
@@ -346,10 +346,10 @@ namespace AppNetwork.GUI
             panel2.BackColor = Color.FromArgb(37, 37, 38);
             panel2.Controls.Add(numFontSize);
             panel2.Controls.Add(cmbFonts);
-            panel2.Controls.Add(button2);
-            panel2.Controls.Add(button1);
+            panel2.Controls.Add(btnnPrevChapter);
+            panel2.Controls.Add(btnnNextChapter);
             panel2.Controls.Add(btnPickColor);
-            panel2.Controls.Add(btnnGold);
+            panel2.Controls.Add(btnnColorDialog);
             panel2.Controls.Add(btnnTimeSave);
             panel2.Controls.Add(btnnCopy);
             panel2.Controls.Add(btnnReplace);
@@ -391,39 +391,39 @@ namespace AppNetwork.GUI
             cmbFonts.TabStop = false;
             cmbFonts.SelectedIndexChanged += cmbFonts_SelectedIndexChanged;
             // 
-            // button2
+            // btnnPrevChapter
             // 
-            button2.BackgroundImage = Properties.Resources.rewind_25px;
-            button2.BackgroundImageLayout = ImageLayout.Stretch;
-            button2.Cursor = Cursors.Hand;
-            button2.Dock = DockStyle.Right;
-            button2.FlatAppearance.BorderSize = 0;
-            button2.FlatStyle = FlatStyle.Flat;
-            button2.Location = new Point(434, 0);
-            button2.Name = "button2";
-            button2.Size = new Size(25, 24);
-            button2.TabIndex = 26;
-            button2.TabStop = false;
-            toolTip1.SetToolTip(button2, "Prev chap");
-            button2.UseVisualStyleBackColor = false;
-            button2.Click += mnsPrevChapter_Click;
+            btnnPrevChapter.BackgroundImage = Properties.Resources.rewind_25px;
+            btnnPrevChapter.BackgroundImageLayout = ImageLayout.Stretch;
+            btnnPrevChapter.Cursor = Cursors.Hand;
+            btnnPrevChapter.Dock = DockStyle.Right;
+            btnnPrevChapter.FlatAppearance.BorderSize = 0;
+            btnnPrevChapter.FlatStyle = FlatStyle.Flat;
+            btnnPrevChapter.Location = new Point(434, 0);
+            btnnPrevChapter.Name = "btnnPrevChapter";
+            btnnPrevChapter.Size = new Size(25, 24);
+            btnnPrevChapter.TabIndex = 26;
+            btnnPrevChapter.TabStop = false;
+            toolTip1.SetToolTip(btnnPrevChapter, "Prev chap");
+            btnnPrevChapter.UseVisualStyleBackColor = false;
+            btnnPrevChapter.Click += mnsPrevChapter_Click;
             // 
-            // button1
+            // btnnNextChapter
             // 
-            button1.BackgroundImage = Properties.Resources.fast_forward_25px;
-            button1.BackgroundImageLayout = ImageLayout.Stretch;
-            button1.Cursor = Cursors.Hand;
-            button1.Dock = DockStyle.Right;
-            button1.FlatAppearance.BorderSize = 0;
-            button1.FlatStyle = FlatStyle.Flat;
-            button1.Location = new Point(459, 0);
-            button1.Name = "button1";
-            button1.Size = new Size(25, 24);
-            button1.TabIndex = 25;
-            button1.TabStop = false;
-            toolTip1.SetToolTip(button1, "Next chap");
-            button1.UseVisualStyleBackColor = false;
-            button1.Click += mnsNextChapter_Click;
+            btnnNextChapter.BackgroundImage = Properties.Resources.fast_forward_25px;
+            btnnNextChapter.BackgroundImageLayout = ImageLayout.Stretch;
+            btnnNextChapter.Cursor = Cursors.Hand;
+            btnnNextChapter.Dock = DockStyle.Right;
+            btnnNextChapter.FlatAppearance.BorderSize = 0;
+            btnnNextChapter.FlatStyle = FlatStyle.Flat;
+            btnnNextChapter.Location = new Point(459, 0);
+            btnnNextChapter.Name = "btnnNextChapter";
+            btnnNextChapter.Size = new Size(25, 24);
+            btnnNextChapter.TabIndex = 25;
+            btnnNextChapter.TabStop = false;
+            toolTip1.SetToolTip(btnnNextChapter, "Next chap");
+            btnnNextChapter.UseVisualStyleBackColor = false;
+            btnnNextChapter.Click += mnsNextChapter_Click;
             // 
             // btnPickColor
             // 
@@ -441,23 +441,23 @@ namespace AppNetwork.GUI
             btnPickColor.UseVisualStyleBackColor = false;
             btnPickColor.Click += btnPickColor_Click;
             // 
-            // btnnGold
+            // btnnColorDialog
             // 
-            btnnGold.BackColor = Color.Transparent;
-            btnnGold.BackgroundImage = Properties.Resources.rubiks_cube_25px;
-            btnnGold.BackgroundImageLayout = ImageLayout.Stretch;
-            btnnGold.Cursor = Cursors.Hand;
-            btnnGold.Dock = DockStyle.Right;
-            btnnGold.FlatAppearance.BorderSize = 0;
-            btnnGold.FlatStyle = FlatStyle.Flat;
-            btnnGold.Location = new Point(509, 0);
-            btnnGold.Name = "btnnGold";
-            btnnGold.Size = new Size(25, 24);
-            btnnGold.TabIndex = 15;
-            btnnGold.TabStop = false;
-            toolTip1.SetToolTip(btnnGold, "Colors Dialog");
-            btnnGold.UseVisualStyleBackColor = false;
-            btnnGold.Click += btnnGold_Click;
+            btnnColorDialog.BackColor = Color.Transparent;
+            btnnColorDialog.BackgroundImage = Properties.Resources.rubiks_cube_25px;
+            btnnColorDialog.BackgroundImageLayout = ImageLayout.Stretch;
+            btnnColorDialog.Cursor = Cursors.Hand;
+            btnnColorDialog.Dock = DockStyle.Right;
+            btnnColorDialog.FlatAppearance.BorderSize = 0;
+            btnnColorDialog.FlatStyle = FlatStyle.Flat;
+            btnnColorDialog.Location = new Point(509, 0);
+            btnnColorDialog.Name = "btnnColorDialog";
+            btnnColorDialog.Size = new Size(25, 24);
+            btnnColorDialog.TabIndex = 15;
+            btnnColorDialog.TabStop = false;
+            toolTip1.SetToolTip(btnnColorDialog, "Colors Dialog");
+            btnnColorDialog.UseVisualStyleBackColor = false;
+            btnnColorDialog.Click += btnnColorDialog_Click;
             // 
             // btnnTimeSave
             // 
@@ -685,8 +685,8 @@ namespace AppNetwork.GUI
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem btnClose;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label lbWords;
         private System.Windows.Forms.Label lbNeed;
+        private System.Windows.Forms.Label lbWords;
         private System.Windows.Forms.Label lbStatus;
         private System.Windows.Forms.ToolStripMenuItem menuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem btnSaveContent;
@@ -720,7 +720,7 @@ namespace AppNetwork.GUI
         private System.Windows.Forms.Button btnnReplace;
         private System.Windows.Forms.Button btnnTimeSave;
         private System.Windows.Forms.Button btnPickColor;
-        private System.Windows.Forms.Button btnnGold;
+        private System.Windows.Forms.Button btnnColorDialog;
         private System.Windows.Forms.ToolStripMenuItem btnAddNew;
         private System.Windows.Forms.ToolStripMenuItem btnSearch;
         private System.Windows.Forms.ToolStripMenuItem btnOpenConfigNow;
@@ -728,8 +728,8 @@ namespace AppNetwork.GUI
         private System.Windows.Forms.ToolStripMenuItem btnOpenTextEditor;
         private System.Windows.Forms.ToolStripMenuItem mnsPrevChapter;
         private System.Windows.Forms.ToolStripMenuItem mnsNextChapter;
-        private Button button2;
-        private Button button1;
+        private Button btnnPrevChapter;
+        private Button btnnNextChapter;
         private NumericUpDown numFontSize;
         private ComboBox cmbFonts;
     }

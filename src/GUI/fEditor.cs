@@ -183,43 +183,41 @@ namespace AppNetwork.GUI
                 this.Text = this.Text.Replace("*", string.Empty);
             }
             // The target is the next step of 1500, 2000, 2500 or 3000 words. For example, 1720
-            // words gives Need 280 against 2000. Above 3000 it shows "zero". lbWords holds the
-            // Need text and lbNeed holds the count.
+            // words gives Need 280 against 2000. Above 3000 it shows "zero".
             int wc = ConfigSystem.WordsCount(rtxbMain.Text);
             if (wc <= 1500)
             {
-                lbWords.Text = "Need: " + (1500 - wc).ToString();
-                lbNeed.Text = "Words: " + wc.ToString();
-                lbWords.Width = 70;
+                lbNeed.Text = "Need: " + (1500 - wc).ToString();
+                lbWords.Text = "Words: " + wc.ToString();
+                lbNeed.Width = 70;
             }
             else if (wc > 1500 && wc <= 2000)
             {
-                lbWords.Text = "Need: " + (2000 - wc).ToString();
-                lbNeed.Text = "Words: " + wc.ToString();
-                lbWords.Width = 70;
+                lbNeed.Text = "Need: " + (2000 - wc).ToString();
+                lbWords.Text = "Words: " + wc.ToString();
+                lbNeed.Width = 70;
             }
             else if (wc > 2000 && wc <= 2500)
             {
-                lbWords.Text = "Need: " + (2500 - wc).ToString();
-                lbNeed.Text = "Words: " + wc.ToString();
-                lbWords.Width = 70;
+                lbNeed.Text = "Need: " + (2500 - wc).ToString();
+                lbWords.Text = "Words: " + wc.ToString();
+                lbNeed.Width = 70;
             }
             else if (wc > 2500 && wc <= 3000)
             {
-                lbWords.Text = "Need: " + (3000 - wc).ToString();
-                lbNeed.Text = "Words: " + wc.ToString();
-                lbWords.Width = 70;
+                lbNeed.Text = "Need: " + (3000 - wc).ToString();
+                lbWords.Text = "Words: " + wc.ToString();
+                lbNeed.Width = 70;
             }
             else
             {
-                lbWords.Text = "Need: zero";
-                lbWords.Width = 65;
-                lbNeed.Text = "Words: " + wc.ToString();
+                lbNeed.Text = "Need: zero";
+                lbNeed.Width = 65;
+                lbWords.Text = "Words: " + wc.ToString();
             }
-            int textWidth = lbNeed.Text.Length;
-            // Counts of four or more digits make "Words: " plus the number longer than 12
+            // Counts of six or more digits make "Words: " plus the number longer than 12
             // characters, and then the label is widened to 90; shorter counts set it back to 79.
-            if (textWidth > 12) lbNeed.Width = 90; else lbNeed.Width = 79;
+            if (lbWords.Text.Length > 12) lbWords.Width = 90; else lbWords.Width = 79;
         }
 
         private void btnSaveContent_Click(object sender, EventArgs e)
@@ -880,7 +878,7 @@ namespace AppNetwork.GUI
             }
         }
 
-        private void btnnGold_Click(object sender, EventArgs e)
+        private void btnnColorDialog_Click(object sender, EventArgs e)
         {
             ColorDialog cd = new ColorDialog();
             if (cd.ShowDialog() == DialogResult.OK)

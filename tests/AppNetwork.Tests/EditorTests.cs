@@ -31,8 +31,8 @@ namespace AppNetwork.Tests
                     timer.Stop();
                     title = f.Text;
                     text = Ui.Text(f).Text;
-                    words = Field<Label>(f, "lbNeed").Text;
-                    need = Field<Label>(f, "lbWords").Text;
+                    words = Field<Label>(f, "lbWords").Text;
+                    need = Field<Label>(f, "lbNeed").Text;
                     f.Close();
                 };
                 timer.Start();
@@ -54,12 +54,12 @@ namespace AppNetwork.Tests
                 string original = text.Text;
                 text.AppendText(" four");
                 Assert.Equal("*Chương 1: Mot", editor.Text);
-                Assert.Equal("Words: 4", Field<Label>(editor, "lbNeed").Text);
+                Assert.Equal("Words: 4", Field<Label>(editor, "lbWords").Text);
                 text.Text = original;
                 Assert.Equal("Chương 1: Mot", editor.Text);
                 // The target steps up past 1500 words: 1720 words need 280 more for 2000.
                 text.Text = string.Join(" ", Enumerable.Repeat("w", 1720));
-                Assert.Equal("Need: 280", Field<Label>(editor, "lbWords").Text);
+                Assert.Equal("Need: 280", Field<Label>(editor, "lbNeed").Text);
                 editor.Dispose();
             }
         }
@@ -123,7 +123,7 @@ namespace AppNetwork.Tests
                 Until(loaded);
                 Assert.StartsWith("six", Ui.Text(editor).Text);
                 Assert.Equal("Chương 3: Ba", editor.Text);
-                Assert.Equal("Words: 1", Field<Label>(editor, "lbNeed").Text);
+                Assert.Equal("Words: 1", Field<Label>(editor, "lbWords").Text);
                 // A free number fails to load, and the editor stays as it was.
                 Click(editor, "mnsPrevChapter");
                 Until(loaded);
