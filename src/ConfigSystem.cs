@@ -196,9 +196,7 @@ namespace AppNetwork
         {
             char[] delimiters = new char[] { ' ', '\r', '\n' };
 
-            int wordsCount = str.Split(delimiters, StringSplitOptions.RemoveEmptyEntries).Length;
-
-            return wordsCount;
+            return str.Split(delimiters, StringSplitOptions.RemoveEmptyEntries).Length;
         }
 
         /// <summary>
@@ -247,9 +245,7 @@ namespace AppNetwork
         /// </summary>
         public static int WordCountToInt(string text)
         {
-            int wordCount = int.Parse(text.Replace(",", string.Empty).Split(' ')[0]);
-
-            return wordCount;
+            return int.Parse(text.Replace(",", string.Empty).Split(' ')[0]);
         }
 
 
@@ -269,12 +265,9 @@ namespace AppNetwork
         /// </summary>
         public static string SaveContentP(string dataText)
         {
-            System.Collections.Generic.List<string> _listText = new System.Collections.Generic.List<string>();
-            _listText.AddRange(dataText.Split('\n'));
-
             string textContent = "";
 
-            foreach (string paragraph in _listText)
+            foreach (string paragraph in dataText.Split('\n'))
             {
                 textContent += "<p class='cls_content'>" + paragraph + "</p>";
             }

@@ -5,7 +5,6 @@ namespace AppNetwork.GUI
     using System.ComponentModel;
     using System.Net;
     using System.Net.Http;
-    using System.Threading;
     using System.Windows.Forms;
 
     public class fAddChapter : Form
@@ -38,7 +37,7 @@ namespace AppNetwork.GUI
                 // Only a number past the current last chapter is appended directly. With
                 // STORY_CHAPTERS at 10, entering 11 appends, while entering 4 first renumbers
                 // chapters 4 through 10.
-                if ((int)num > ConfigSystem.STORY_CHAPTERS)
+                if (num > ConfigSystem.STORY_CHAPTERS)
                 {
                     try
                     {

@@ -44,7 +44,7 @@ namespace AppNetwork.GUI
             {
                 // NumericUpDown throws if the value is outside 0..9999, so callers must keep
                 // chapter numbers in that range.
-                this.numNumChap.Value = (decimal)value;
+                this.numNumChap.Value = value;
             }
         }
 
@@ -88,9 +88,8 @@ namespace AppNetwork.GUI
 
         private void btnAddCheck_Click(object sender, EventArgs e)
         {
-            string s = this.txbName.Text.Trim();
             // Any check mark anywhere in the title counts, so F1 toggles it off.
-            if (s.Contains("✓"))
+            if (this.txbName.Text.Contains("✓"))
             {
                 // Removes every check mark but keeps the space added before it: "Intro" becomes
                 // "Intro ✓", then "Intro ", which _NAME trims back to "Intro".

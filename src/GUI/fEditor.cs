@@ -507,10 +507,9 @@ namespace AppNetwork.GUI
             f.ShowDialog();
             if (ConfigSystem.SEARCH.Length > 0)
             {
-                string rtxb = rtxbMain.Text;
                 // Assigning Text replaces the whole document with plain text, so formatting is not
                 // kept. The change raises TextChanged and starts the autosave countdown.
-                rtxbMain.Text = rtxb.Replace(ConfigSystem.SEARCH, ConfigSystem.REPLACE);
+                rtxbMain.Text = rtxbMain.Text.Replace(ConfigSystem.SEARCH, ConfigSystem.REPLACE);
             }
         }
 
@@ -566,7 +565,7 @@ namespace AppNetwork.GUI
 
             string _extentions = ".txt";
             string _name_file = "\\Chapter " + NUMCHAP;
-            string path_file = GenNameFile(folder_backup_story + @"", _name_file, _extentions);
+            string path_file = GenNameFile(folder_backup_story, _name_file, _extentions);
             File.WriteAllText(path_file, content);
         }
         /// <summary>

@@ -34,7 +34,7 @@ namespace AppNetwork.GUI
             this.Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width, this.Height, 5, 5));
             // Number of 16-chapter pages to request from the service, rounded up. For example 35
             // chapters give Ceiling(35 / 16) = 3 pages, the last one holding 3 chapters.
-            _MAX_PAGES = (int)Math.Ceiling((double)ConfigSystem.STORY_CHAPTERS / (double)16);
+            _MAX_PAGES = (int)Math.Ceiling((double)ConfigSystem.STORY_CHAPTERS / 16);
         }
 
         private void fExportData_Load(object sender, EventArgs e)
@@ -95,16 +95,14 @@ namespace AppNetwork.GUI
                                         // text that is not RTF, and the catch then takes the raw
                                         // string as plain text instead.
                                         rs.Rtf = Chuong["content"].ToString();
-                                        string noidung = rs.Text;
-                                        result += tt + noidung;
+                                        result += tt + rs.Text;
                                     }
                                 }
                                 catch {
                                     using (RichTextBox rs = new RichTextBox())
                                     {
                                         rs.Text = Chuong["content"].ToString();
-                                        string noidung = rs.Text;
-                                        result += tt + noidung;
+                                        result += tt + rs.Text;
                                     }
                                 }
 
@@ -121,7 +119,7 @@ namespace AppNetwork.GUI
                                     // The percentage is computed before _download is incremented,
                                     // so the first chapter out of 200 shows 0%, because 1/200*100
                                     // truncates to 0.
-                                    int _pd = (int)((float)_download / (float)ConfigSystem.STORY_CHAPTERS * 100f);
+                                    int _pd = (int)((float)_download / ConfigSystem.STORY_CHAPTERS * 100f);
                                     lbDownload.Text = $"Xuất file: {_pd}%";
                                 }));
                                 _download++;

@@ -165,9 +165,8 @@ namespace AppNetwork.GUI
                             break;
                         try
                         {
-                            string read = listChapters[i];
                             List<string> data = new List<string>();
-                            data.AddRange(read.Split('\n'));
+                            data.AddRange(listChapters[i].Split('\n'));
                             data = checkData(data);
 
                             // The first line must look like "Chương N: name". tt is N with the
